@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using Octopus.Server.MessageContracts.Features.RoleAssignmentsCollection;
 using Octopus.TinyTypes;
 
 namespace Octopus.Server.MessageContracts.Features.Toggles

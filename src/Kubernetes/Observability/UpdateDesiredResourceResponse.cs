@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using Octopus.Server.MessageContracts.Base;
-using Octopus.Server.MessageContracts.Features.RoleAssignmentsCollection;
 using Octopus.TinyTypes;
 
 namespace Octopus.Server.MessageContracts.Features.Kubernetes.Observability

@@ -1,0 +1,6 @@
+namespace Octopus.Server.MessageContracts.Base
+{
+    public interface IResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Octopus.Server.MessageContracts
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public class MessageContractAttribute : Attribute
+    {
+    }
+}

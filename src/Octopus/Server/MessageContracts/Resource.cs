@@ -1,0 +1,7 @@
+namespace Octopus.Server.MessageContracts
+{
+    public abstract class Resource<TId>
+    {
+        public TId Id { get; set; } = default!;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Octopus.Server.MessageContracts.Features.Projects;
+
+public enum GitRepositoryAccessCredentialType
+{
+    Anonymous,
+    UsernamePassword,
+    Reference,
+    GitHub
+}
