@@ -44,37 +44,27 @@ namespace Octopus.Server.MessageContracts.Features.Kubernetes.Observability
         public static UpdateDesiredResourceResponseResult ToKubernetesManifestAppliedResponseResult(
             this UpdateDesiredResourceResponseResultEnum result)
         {
-            UpdateDesiredResourceResponseResult responseResult;
             switch (result)
             {
                 case UpdateDesiredResourceResponseResultEnum.Unknown:
-                    responseResult = new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.Unknown));
-                    break;
+                    return new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.Unknown));
                 case UpdateDesiredResourceResponseResultEnum.Disabled:
-                    responseResult = new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.Disabled));
-                    break;
+                    return new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.Disabled));
                 case UpdateDesiredResourceResponseResultEnum.InvalidManifest:
-                    responseResult = new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.InvalidManifest));
-                    break;
+                    return new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.InvalidManifest));
                 case UpdateDesiredResourceResponseResultEnum.ResourceUpdated:
-                    responseResult = new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.ResourceUpdated));
-                    break;
+                    return new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.ResourceUpdated));
                 case UpdateDesiredResourceResponseResultEnum.ResourceUpdatedAndSentToKubernetesMonitor:
-                    responseResult = new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.ResourceUpdatedAndSentToKubernetesMonitor));
-                    break;
+                    return new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.ResourceUpdatedAndSentToKubernetesMonitor));
                 case UpdateDesiredResourceResponseResultEnum.NoConnectionToKubernetesMonitor:
-                    responseResult = new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.NoConnectionToKubernetesMonitor));
-                    break;
+                    return new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.NoConnectionToKubernetesMonitor));
                 case UpdateDesiredResourceResponseResultEnum.RunbooksNotSupported:
-                    responseResult = new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.RunbooksNotSupported));
-                    break;
+                    return new UpdateDesiredResourceResponseResult(nameof(UpdateDesiredResourceResponseResultEnum.RunbooksNotSupported));
                 // Values outside the declared members, such as a cast integer, throw instead of
                 // producing an unnamed result.
                 default:
                     throw new ArgumentOutOfRangeException(nameof(result), result, null);
             }
-
-            return responseResult;
         }
     }
 
